@@ -31,7 +31,7 @@ public static class Scene
 		var go = new GameObject(name);
 		go.AddComponent<RectTransform>().sizeDelta = new Vector2(width, height);
 		go.transform.SetParent(parent?.transform);
-		return go.AddComponent<T>();
+		return go.GetComponent<T>() ?? go.AddComponent<T>();
 	}
 
 	public static void Build()
