@@ -8,13 +8,16 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// A fresh start of the player for each test: an empty scene, the given platform and screen, the
+/// A fresh start of the player for each test: an empty scene without the objects kept on load, the given platform and screen, the
 /// Java side with no calls and no answers, and the debug settings as shipped.
 /// </summary>
 static class Player
 {
 	public static void Start(RuntimePlatform platform, int width = 1080, int height = 1920)
 	{
+		ADManager.Dispose();
+		if (GameTest.Instance)
+			UnityEngine.Object.Destroy(GameTest.Instance.gameObject);
 		Engine.EmptyScene();
 		Application.platform = platform;
 		typeof(PlatformUtils).GetField("_platform", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
