@@ -41,8 +41,8 @@ public class ADUtils
 
     static Callback<bool> callbackSoundMute;
     /// <summary>
-    /// A callback stored by OpenAdVideo takes one mute call and is then cleared. Otherwise every
-    /// AudioSource found is muted or unmuted.
+    /// A callback stored by OpenAdVideo takes the mute calls until an unmute, and is then cleared.
+    /// Otherwise every AudioSource found is muted or unmuted.
     /// </summary>
     public static void SoundMute(bool isMute)
     {
@@ -51,7 +51,7 @@ public class ADUtils
         {
             Debug.Log("ADUtils: set mute by callback");
             callbackSoundMute(isMute);
-            callbackSoundMute = null;
+            if (!isMute) callbackSoundMute = null;
             return;
         }
         var os = Object.FindObjectsOfType<AudioSource>();

@@ -52,16 +52,13 @@ public class MyAD_Video
         callbackReady = cbReady;
     }
 
+   /// <summary>
+   /// Clears the callbacks and stops listening to the ad's events.
+   /// </summary>
    public void Destroy() {
         callbackPlayed = null;
         callbackReady = null;
-   }
 
-   /// <summary>
-   /// Listeners are removed only when this object is finalized, so a live instance keeps receiving
-   /// its ad's events.
-   /// </summary>
-   ~MyAD_Video(){
         EventManager.GetInstance.RemoveEventListener(eventNameReadySucc, onReady);
         EventManager.GetInstance.RemoveEventListener(eventNameReadyFail, onReadyFail);
 

@@ -72,17 +72,28 @@ public class AdTests
 	}
 
 	[Fact]
-	public void SoundMuteHandlerTakesTheMuteOnce()
+	public void SoundMuteHandlerTakesTheMuteAndTheUnmute()
 	{
 		StartAndroid(false);
 		var mutes = new List<bool>();
 		ADUtils.OpenAdVideo("reward", mutes.Add);
 		Assert.Equal(new[] { true }, mutes);
 		Assert.False(Scene.Music.mute);
-		Scene.Music.mute = true;
 		Java("VideoCallBack", "reward_video_success");
-		Assert.Equal(new[] { true }, mutes);
+		Assert.Equal(new[] { true, false }, mutes);
 		Assert.False(Scene.Music.mute);
+		ADUtils.SoundMute(true);
+		Assert.Equal(new[] { true, false }, mutes);
+		Assert.True(Scene.Music.mute);
+	}
+
+	[Fact]
+	public void DestroyedVideoNoLongerListens()
+	{
+		StartAndroid(false);
+		video.Destroy();
+		Java("AdCheckCallBack", "reward_ready_success");
+		Assert.False(video.isReady);
 	}
 
 	[Fact]
