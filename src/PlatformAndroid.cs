@@ -17,8 +17,8 @@ public class PlatformAndroid : PlatformInterface
 	{
 		if (Application.platform == RuntimePlatform.Android)
 		{
-			AndroidJavaClass androidJavaClass = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-			m_curActivity = androidJavaClass.GetStatic<AndroidJavaObject>("currentActivity");
+			AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+			m_curActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
 		}
 	}
 
@@ -252,14 +252,14 @@ public class PlatformAndroid : PlatformInterface
 		{
 			return null;
 		}
-		AndroidJavaObject androidJavaObject = new AndroidJavaObject("java.util.HashMap");
+		AndroidJavaObject map = new AndroidJavaObject("java.util.HashMap");
 		foreach (KeyValuePair<string, string> item in dictionary)
 		{
 			// HashMap.put returns the previous value for the key, or null, which is why it is
 			// called with a string result.
-			androidJavaObject.Call<string>("put", item.Key, item.Value);
+			map.Call<string>("put", item.Key, item.Value);
 		}
-		return androidJavaObject;
+		return map;
 	}
 
 	public void ShockPhone()
@@ -344,11 +344,11 @@ public class PlatformAndroid : PlatformInterface
 		}
 	}
 
-	public void OpenAdYuanSheng(string nameAd, int width, int height, int x, int y)
+	public void OpenAdYuanSheng(string adName, int width, int height, int x, int y)
 	{
 		if (m_curActivity != null)
 		{
-			m_curActivity.Call("openAdYuanSheng", nameAd, width, height, x, y);
+			m_curActivity.Call("openAdYuanSheng", adName, width, height, x, y);
 		}
 	}
 
