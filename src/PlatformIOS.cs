@@ -33,10 +33,10 @@ public class PlatformIOS : PlatformInterface
 		IOSManager.TJFinishLevel(level);
 	}
 
-	public void FinishName(string level)
+	public void FinishName(string name)
 	{
 		Debug.Log("退出到合集主页");
-		IOSManager.SetGameName(level);
+		IOSManager.SetGameName(name);
 	}
 
 	/// <summary>
@@ -192,14 +192,14 @@ public class PlatformIOS : PlatformInterface
 			return;
 		}
 		// Builds an object string by hand, e.g. {a:"1", b:"2"} becomes {"a":"1","b":"2"}.
-		List<string> list = new List<string>();
+		List<string> pairs = new List<string>();
 		foreach (string key in attributes.Keys)
 		{
-			list.Add($"\"{key}\":\"{attributes[key]}\"");
+			pairs.Add($"\"{key}\":\"{attributes[key]}\"");
 		}
-		string text = "{" + string.Join(",", list) + "}";
-		Debug.Log("打点" + eventId + " <<<<<<<<-- " + text);
-		IOSManager.TJCustomEvent3(eventId, text);
+		string jsonMap = "{" + string.Join(",", pairs) + "}";
+		Debug.Log("打点" + eventId + " <<<<<<<<-- " + jsonMap);
+		IOSManager.TJCustomEvent3(eventId, jsonMap);
     }
 
 	public void UseCDKey(string dhm)
