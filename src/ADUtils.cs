@@ -127,7 +127,7 @@ public class ADUtils
         int adjWidth  = (width  * Screen.width ) / WINSIZE_Width ;
         int adjHeight = (height * Screen.height) / WINSIZE_Height;
         int adjX      = (x      * Screen.width ) / WINSIZE_Width ;
-        int adjY      = (int)(((float)(y      * Screen.height) / WINSIZE_Height));
+        int adjY      = (y      * Screen.height) / WINSIZE_Height;
         OpenAdYuanSheng(adName, adjWidth, adjHeight, adjX, adjY);
     }
 
